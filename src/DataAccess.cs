@@ -30,10 +30,9 @@ namespace HX_Factory
 		/// <returns></returns>
 		public static HX_IDAL.IDbObject Create()
 		{
-			string DBType = sDBType; 
 			// The match is exact and case-sensitive, so any other value, including "sqlserver",
 			// selects OLE DB.
-			if (DBType == "SQLSERVER")
+			if (sDBType == "SQLSERVER")
 			{
 				return new HX_DAL.SQLDBObject(connectionString);
 			}
@@ -50,8 +49,7 @@ namespace HX_Factory
         /// <returns></returns>
         public static HX_IDAL.IDbObject CreatePosition()
         {
-            string DBType = sDBType;
-            if (DBType == "SQLSERVER")
+            if (sDBType == "SQLSERVER")
             {
                 // Same provider choice as Create, but with the position database connection
                 // string.
